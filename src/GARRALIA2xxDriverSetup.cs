@@ -6,7 +6,7 @@ using System.Diagnostics;
 namespace ZalnoVio
 {
     /// <summary>
-    /// Writes the embedded installer executable to a shared folder, starts it and raises Exit when
+    /// Writes the embedded installer executable to the user's own folder, starts it and raises Exit when
     /// it ends.
     /// </summary>
     public class GARRALIA2xxDriverSetup
@@ -16,10 +16,11 @@ namespace ZalnoVio
         /// <summary>
         /// Static initializers run in text order, so m_RootFolder must stay above m_DriversFolder.
         /// Otherwise the drivers path is built from null and becomes just
-        /// \GARRALIA2xxDriverInstaller. With %PUBLIC% = C:\Users\Public the installer lands in
-        /// C:\Users\Public\Documents\GARRALIA\GARRALIA2xxDriverInstaller.
+        /// \GARRALIA2xxDriverInstaller. The installer lands in the local application data folder of
+        /// the user that runs the setup, e.g. C:\Users\Admin\AppData\Local\GARRALIA\GARRALIA2xxDriverInstaller,
+        /// where other users can't replace it between write and start.
         /// </summary>
-        static string m_RootFolder = GetAllUsersPublicFolder() + @"\Documents\GARRALIA";
+        static string m_RootFolder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + @"\GARRALIA";
         static string m_DriversFolder = m_RootFolder + @"\GARRALIA2xxDriverInstaller";
         public static string GetAllUsersPublicFolder()
         {

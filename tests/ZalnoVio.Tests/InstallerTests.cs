@@ -8,13 +8,12 @@ using Xunit;
 namespace ZalnoVio.Tests
 {
     /// <summary>
-    /// Needs the environment of the README's test command: MONO_IOMAP=all and an absolute PUBLIC
-    /// (ALLUSERSPROFILE alike).
+    /// Needs the environment of the README's test command: MONO_IOMAP=all.
     /// </summary>
     public class InstallerTests
     {
-        static readonly string InstallerFile = Path.Combine(GARRALIA2xxDriverSetup.GetAllUsersPublicFolder(),
-            "Documents", "GARRALIA", "GARRALIA2xxDriverInstaller", "GARRALIA2xxDriverInstaller.exe");
+        static readonly string InstallerFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData),
+            "GARRALIA", "GARRALIA2xxDriverInstaller", "GARRALIA2xxDriverInstaller.exe");
 
         public InstallerTests()
         {
