@@ -196,7 +196,8 @@ namespace ZalnoVio.UIControls
         private void SetGARRALIA2xxDriverCheckStatusRunning()
         {
             setLblGARRALIA2xxDriverTestStatus(Translation.Labels.DriverAndDeviceSearching);
-            toggleGARRALIA2xxDriverTestRetry(true);
+            toggleGARRALIA2xxDriverTestBusy(true);
+            toggleGARRALIA2xxDriverTestRetry(false);
         }
         private void SetGARRALIA2xxDriverSetupRunning()
         {
