@@ -89,7 +89,7 @@ namespace ZalnoVio.UIControls
             //init m_DriverCheckWorker and attach events.
             m_DriverCheckWorker = new BackgroundWorker();
             m_DriverCheckWorker.DoWork += new DoWorkEventHandler(m_DriverCheckWorker_DoWork);
-            m_DriverCheckWorker.ProgressChanged += new ProgressChangedEventHandler(m_DriverCheckWorkerWorker_ProgressChanged);
+            m_DriverCheckWorker.ProgressChanged += new ProgressChangedEventHandler(m_DriverCheckWorker_ProgressChanged);
             m_DriverCheckWorker.RunWorkerCompleted += new RunWorkerCompletedEventHandler(m_DriverCheckWorker_RunWorkerCompleted);
             m_DriverCheckWorker.WorkerReportsProgress = true;
             m_DriverCheckWorker.WorkerSupportsCancellation = true;
@@ -131,7 +131,7 @@ namespace ZalnoVio.UIControls
                     toggleGARRALIA2xxDriverTestRetry(true);
                 }
         }
-        private void m_DriverCheckWorkerWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
+        private void m_DriverCheckWorker_ProgressChanged(object sender, ProgressChangedEventArgs e)
         {
             //
             // ignored (CAN SHOW PROCESS BAR IF NEEDED)
