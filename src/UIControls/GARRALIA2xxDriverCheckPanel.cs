@@ -218,7 +218,7 @@ namespace ZalnoVio.UIControls
         private void lnkGARRALIA2xxDriverInstall_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             GARRALIA2xxDriverSetup ds = new GARRALIA2xxDriverSetup();
-            ds.Exit += new DriverInstallProcessEventHandler(this.DriverInstallProcessEventHandler);
+            ds.Exit += new DriverInstallProcessEventHandler(this.driverSetup_Exit);
             SetGARRALIA2xxDriverSetupRunning();
             ds.Launch();
         }
@@ -226,7 +226,7 @@ namespace ZalnoVio.UIControls
         /// Raised from the process exit, off the UI thread, and the setters below marshal through
         /// Invoke. No new check runs here; the user has to press retry.
         /// </summary>
-        private void DriverInstallProcessEventHandler(object sender, EventArgs e)
+        private void driverSetup_Exit(object sender, EventArgs e)
         {
             SetGARRALIA2xxDriverSetupClosed();
         }
