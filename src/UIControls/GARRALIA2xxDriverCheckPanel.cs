@@ -260,7 +260,7 @@ namespace ZalnoVio.UIControls
                 // Invoke blocks the calling thread until the UI thread has applied the change.
                 if (lblGARRALIA2xxDriverTestStatus.InvokeRequired)
                 {
-                    this.Invoke((MethodInvoker)delegate { lblGARRALIA2xxDriverTestStatus.ForeColor = statusColor; lblGARRALIA2xxDriverTestStatus.Text = statusText; ; });
+                    this.Invoke((MethodInvoker)delegate { lblGARRALIA2xxDriverTestStatus.ForeColor = statusColor; lblGARRALIA2xxDriverTestStatus.Text = statusText; });
                 }
                 else
                 {
